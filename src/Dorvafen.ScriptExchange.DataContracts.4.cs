@@ -29,6 +29,10 @@ namespace Dorvafen.ScriptExchange.DataContracts
         public bool IsDisabled { get; set; }
         [DataMember]
         public DateTime? DisabledDate { get; set; }
+        [DataMember]
+        public DateTime ModifiedDate { get; set; }
+        [DataMember]
+        public string ModifiedByUser { get; set; }
 
         #region Validate
 
