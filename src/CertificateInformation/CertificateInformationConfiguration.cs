@@ -46,7 +46,7 @@ namespace Dorvafen.ScriptExchange.DataContracts.CertificateInformation
       /// <summary>
       /// Interval specifies how often the certificate version service is accessed.
       /// </summary>
-      [ConfigurationProperty("intervalInHours", IsRequired = false)]
+      [ConfigurationProperty("intervalInHours", IsRequired = false, DefaultValue = 8)]
       public int IntervalInHours
       {
          get

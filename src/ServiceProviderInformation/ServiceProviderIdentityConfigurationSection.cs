@@ -86,7 +86,7 @@ namespace Dorvafen.ScriptExchange.DataContracts.ServiceProviderInformation
       /// <summary>
       /// Default store location - If not present LocalMachine is assumed.
       /// </summary>
-      [ConfigurationProperty("storeLocation", IsRequired = false)]
+      [ConfigurationProperty("storeLocation", IsRequired = false, DefaultValue = StoreLocation.LocalMachine)]
       public StoreLocation DefaultStoreLocation
       {
          get
@@ -106,7 +106,7 @@ namespace Dorvafen.ScriptExchange.DataContracts.ServiceProviderInformation
       /// <summary>
       /// Default store name - If not present TrustedPeople is assumed.
       /// </summary>
-      [ConfigurationProperty("storeName", IsRequired = false)]
+      [ConfigurationProperty("storeName", IsRequired = false, DefaultValue = StoreName.TrustedPeople)]
       public StoreName DefaultStoreName
       {
          get
