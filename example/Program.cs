@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml;
 using Dorvafen.ScriptExchange.DataContracts;
@@ -42,7 +43,7 @@ namespace Example
 
          EPrescription prescription = new EPrescription("SCID-0001", Guid.NewGuid().ToString());
          prescription.Items.Add(new EPrescriptionItem() { Sequence = 1, State = "Active", Content = "Amoxicillin 500mg" });
-         prescription.Items.Add(new EPrescriptionItem() { Sequence = 2, State = "Active", Content = "Paracetamol 500mg", Tags = new System.Collections.Generic.List<Tag>() { new Tag("Repeats", "2") } });
+         prescription.Items.Add(new EPrescriptionItem() { Sequence = 2, State = "Active", Content = "Paracetamol 500mg", Tags = new List<Tag>() { new Tag("Repeats", "2") } });
          using (XmlWriter writer = XmlWriter.Create(Console.Out, new XmlWriterSettings() { Indent = true }))
             new DataContractSerializer(typeof(EPrescription)).WriteObject(writer, prescription);
          Console.WriteLine();
