@@ -20,6 +20,8 @@ namespace Dorvafen.ScriptExchange.DataContracts.Tests
          Assert.Equal(8, settings.IntervalInHours);
          Assert.Equal("CurrentUser", settings.StoreLocation);
          Assert.Equal("My", settings.StoreName);
+         Assert.Equal("LocalMachine", new CertificateInformationConfiguration().StoreLocation);
+         Assert.Equal("TrustedPeople", new CertificateInformationConfiguration().StoreName);
 
          CertificateInformation.CertificateInformation[] certificates = settings.Certificates.Cast<CertificateInformationConfigurationElement>()
             .Select(e => new CertificateInformation.CertificateInformation(e)).ToArray();

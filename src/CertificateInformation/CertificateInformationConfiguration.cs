@@ -80,7 +80,7 @@ namespace Dorvafen.ScriptExchange.DataContracts.CertificateInformation
          }
       }
 
-      [ConfigurationProperty("storeLocation", IsRequired = true)]
+      [ConfigurationProperty("storeLocation", IsRequired = true, DefaultValue = "LocalMachine")]
       public string StoreLocation
       {
          get
@@ -98,7 +98,7 @@ namespace Dorvafen.ScriptExchange.DataContracts.CertificateInformation
          }
       }
 
-      [ConfigurationProperty("storeName", IsRequired = true)]
+      [ConfigurationProperty("storeName", IsRequired = true, DefaultValue = "TrustedPeople")]
       public string StoreName
       {
          get
