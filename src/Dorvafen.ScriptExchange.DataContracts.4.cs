@@ -8,8 +8,8 @@ namespace Dorvafen.ScriptExchange.DataContracts
     #region ThirdPartyProgramme
 
     /// <summary>
-    /// Programme record. Name and Code use unanchored patterns, so only "non-empty" is really
-    /// enforced.
+    /// Programme record. Name and Code use anchored patterns, so both must be non-empty and within
+    /// their stated lengths.
     /// </summary>
     [DataContract]
     public class ThirdPartyProgramme : IModifiable, IValidateable
@@ -19,9 +19,9 @@ namespace Dorvafen.ScriptExchange.DataContracts
 
         [DataMember]
         public int ProgrammeId { get; set; }
-        [DataMember, RegexValidator(@".{1,100}", MessageTemplate = "Programme Name is required and must be no longer than 100 characaters.")]
+        [DataMember, RegexValidator(@"^.{1,100}$", MessageTemplate = "Programme Name is required and must be no longer than 100 characaters.")]
         public string Name { get; set; }
-        [DataMember, RegexValidator(@".{1,50}", MessageTemplate = "Programme Code is required and must be no longer than 50 characaters.")]
+        [DataMember, RegexValidator(@"^.{1,50}$", MessageTemplate = "Programme Code is required and must be no longer than 50 characaters.")]
         public string Code { get; set; }
         [DataMember, NotNullValidator(MessageTemplate = "Third Party is required.")]
         public ServiceProvider Provider { get; set; }

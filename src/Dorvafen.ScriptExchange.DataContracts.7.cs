@@ -22,12 +22,12 @@ namespace Dorvafen.ScriptExchange.DataContracts
 
         [DataMember]
         public int ProviderId { get; set; }
-        [DataMember, RegexValidator(@".{1,250}", MessageTemplate = "User Name is required and must be no longer than 250 characaters.")]
+        [DataMember, RegexValidator(@"^.{1,250}$", MessageTemplate = "User Name is required and must be no longer than 250 characaters.")]
         public string Name { get; set; }
         /// <summary>
-        /// Null passes this validator, so the number is optional; only its length is checked.
+        /// IgnoreNulls lets null pass, so the number is optional; only its length is checked.
         /// </summary>
-        [DataMember, StringLengthValidator(13, MessageTemplate = "User Number is optional but if provided, must be no longer than 13 characaters.")]
+        [DataMember, IgnoreNulls, StringLengthValidator(13, MessageTemplate = "User Number is optional but if provided, must be no longer than 13 characaters.")]
         public string ProviderNo { get; set; }
         [DataMember]
         public string ProviderEntityNo { get; set; }

@@ -29,12 +29,11 @@ namespace Dorvafen.ScriptExchange.DataContracts
         [DataMember]
         public int SystemId { get; set; }
         /// <summary>
-        /// The pattern is not anchored, so it only requires at least one character somewhere; a
-        /// longer name still matches and is not rejected for its length.
+        /// The pattern is anchored, so a name needs at least one character and no more than 150.
         /// </summary>
-        [DataMember, RegexValidator(@".{1,150}", MessageTemplate = "Vendor System Name is required and must be no longer than 150 characaters.")]
+        [DataMember, RegexValidator(@"^.{1,150}$", MessageTemplate = "Vendor System Name is required and must be no longer than 150 characaters.")]
         public string Name { get; set; }
-        [DataMember, RegexValidator(@".{1,150}", MessageTemplate = "Vendor System Company Name is required and must be no longer than 150 characaters.")]
+        [DataMember, RegexValidator(@"^.{1,150}$", MessageTemplate = "Vendor System Company Name is required and must be no longer than 150 characaters.")]
         public string Company { get; set; }
         /// <summary>
         /// Nullable so that a missing type stays null and fails this validator instead of quietly

@@ -18,18 +18,18 @@ namespace Dorvafen.ScriptExchange.DataContracts
       public int ContactId { get; set; }
 
       /// <summary>
-      /// These patterns are not anchored, so each only requires at least one character; the stated
-      /// maximum lengths are not enforced.
+      /// These patterns are anchored, so each value needs at least one character and no more than
+      /// the stated maximum.
       /// </summary>
-      [RegexValidator(@".{1,200}", MessageTemplate = "Contact Name is required and must be no longer than 200 characters.")]
+      [RegexValidator(@"^.{1,200}$", MessageTemplate = "Contact Name is required and must be no longer than 200 characters.")]
       [DataMember]
       public string Name { get; set; }
 
-      [RegexValidator(@".{1,150}", MessageTemplate = "Contact Email is required and must be no longer than 150 characters.")]
+      [RegexValidator(@"^.{1,150}$", MessageTemplate = "Contact Email is required and must be no longer than 150 characters.")]
       [DataMember]
       public string Email { get; set; }
 
-      [RegexValidator(@".{1,30}", MessageTemplate = "Contact Phone is required and must be no longer than 30 characters.")]
+      [RegexValidator(@"^.{1,30}$", MessageTemplate = "Contact Phone is required and must be no longer than 30 characters.")]
       [DataMember]
       public string Phone { get; set; }
 
@@ -39,26 +39,26 @@ namespace Dorvafen.ScriptExchange.DataContracts
       [DataMember]
       public string Fax { get; set; }
 
-      [RegexValidator(@".{1,150}", MessageTemplate = "Contact Street address is required and must be no longer than 150 characters.")]
+      [RegexValidator(@"^.{1,150}$", MessageTemplate = "Contact Street address is required and must be no longer than 150 characters.")]
       [DataMember]
       public string AddressLine1 { get; set; }
 
-      [RegexValidator(@".{1,150}", MessageTemplate = "Contact Suburb is required and must be no longer than 150 characters.")]
+      [RegexValidator(@"^.{1,150}$", MessageTemplate = "Contact Suburb is required and must be no longer than 150 characters.")]
       [DataMember]
       public string AddressLine2 { get; set; }
 
       [DataMember]
       public string City { get; set; }
 
-      [RegexValidator(@".{1,150}", MessageTemplate = "Contact State is required and must be no longer than 150 characters.")]
+      [RegexValidator(@"^.{1,150}$", MessageTemplate = "Contact State is required and must be no longer than 150 characters.")]
       [DataMember]
       public string State { get; set; }
 
-      [RegexValidator(@".{1,100}", MessageTemplate = "Contact Country is required and must be no longer than 100 characters.")]
+      [RegexValidator(@"^.{1,100}$", MessageTemplate = "Contact Country is required and must be no longer than 100 characters.")]
       [DataMember]
       public string Country { get; set; }
 
-      [RegexValidator(@".{1,25}", MessageTemplate = "Contact Post Code is required and must be no longer than 25 characters.")]
+      [RegexValidator(@"^.{1,25}$", MessageTemplate = "Contact Post Code is required and must be no longer than 25 characters.")]
       [DataMember]
       public string PostCode { get; set; }
 

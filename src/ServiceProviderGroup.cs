@@ -26,10 +26,9 @@ namespace Dorvafen.ScriptExchange.DataContracts
       public int GroupId { get; set; }
 
       /// <summary>
-      /// The pattern is not anchored, so it only requires at least one character; longer names
-      /// still match part of the string and pass.
+      /// The pattern is anchored, so a name needs at least one character and no more than 150.
       /// </summary>
-      [RegexValidator(@".{1,150}", MessageTemplate = "User Group Name is required and must be no longer than 150 characaters.")]
+      [RegexValidator(@"^.{1,150}$", MessageTemplate = "User Group Name is required and must be no longer than 150 characaters.")]
       [DataMember]
       public string Name { get; set; }
 

@@ -49,17 +49,23 @@ namespace Dorvafen.ScriptExchange.DataContracts.Tests
       }
 
       [Fact]
-      public void PatternsAreUnanchoredAndNullOnlyPassesTheLengthRule()
+      public void PatternsBoundTheLengthAndANullNumberIsIgnored()
       {
          ServiceProvider provider = ValidProvider();
          provider.Name = new string('n', 300);
          provider.ProviderNo = null;
-         Assert.True(provider.Validate().IsValid);
+         Assert.Equal("Name", provider.Validate().Single().Key);
 
+         provider.Name = "Central Pharmacy";
          provider.ProviderNo = new string('1', 14);
          Assert.Equal("ProviderNo", provider.Validate().Single().Key);
 
+         provider.ProviderNo = null;
+         provider.ProviderContact.PostCode = new string('3', 26);
+         Assert.Equal("PostCode", provider.Validate().Single().Key);
+
          Assert.False(new ServiceProviderGroup(1, "").Validate().IsValid);
+         Assert.False(new ServiceProviderGroup(1, new string('g', 151)).Validate().IsValid);
       }
 
       [Fact]

@@ -11,7 +11,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation
    public static class Validation
    {
       /// <summary>
-      /// One result per failing attribute, keyed by the property name; a null target is valid.
+      /// One result per failing attribute, keyed by the property name; a null target is valid, and
+      /// so is a null property marked IgnoreNulls.
       /// </summary>
       public static ValidationResults Validate<T>(T target)
       {
@@ -20,9 +21,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation
             return results;
          foreach (PropertyInfo property in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance))
          {
+            object value = property.GetValue(target);
+            if (value == null && property.IsDefined(typeof(IgnoreNullsAttribute), true))
+               continue;
             foreach (ValidatorAttribute validator in property.GetCustomAttributes<ValidatorAttribute>(true))
             {
-               if (!validator.IsValid(property.GetValue(target)))
+               if (!validator.IsValid(value))
                   results.Add(new ValidationResult(validator.MessageTemplate, property.Name));
             }
          }

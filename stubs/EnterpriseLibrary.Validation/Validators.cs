@@ -46,7 +46,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Validators
    }
 
    /// <summary>
-   /// Null passes; a string longer than the upper bound fails.
+   /// Null fails, as does a string longer than the upper bound.
    /// </summary>
    public sealed class StringLengthValidatorAttribute : ValidatorAttribute
    {
@@ -59,7 +59,15 @@ namespace Microsoft.Practices.EnterpriseLibrary.Validation.Validators
 
       public override bool IsValid(object value)
       {
-         return value == null || value.ToString().Length <= _upperBound;
+         return value != null && value.ToString().Length <= _upperBound;
       }
+   }
+
+   /// <summary>
+   /// A null value of the property skips its validators.
+   /// </summary>
+   [AttributeUsage(AttributeTargets.Property)]
+   public sealed class IgnoreNullsAttribute : Attribute
+   {
    }
 }
