@@ -6,7 +6,7 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
 namespace Dorvafen.ScriptExchange.DataContracts
 {
-    #region ServiceProxy
+    #region ServiceProvider
 
     /// <summary>
     /// User record. CacheStatus starts as Unavailable and AdapterVersions starts as an empty list.
@@ -168,5 +168,5 @@ namespace Dorvafen.ScriptExchange.DataContracts
         #endregion IModifiable Members
     }
 
-    #endregion // ServiceProxy
+    #endregion // ServiceProvider
 }
