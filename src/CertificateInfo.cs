@@ -17,8 +17,7 @@ namespace Dorvafen.ScriptExchange.DataContracts
         {
             if (!string.IsNullOrEmpty(rawData) && rawData != "N/A")
             {
-                var encoding = Encoding.ASCII;
-                var certificate = new X509Certificate2(encoding.GetBytes(rawData));
+                var certificate = new X509Certificate2(Encoding.ASCII.GetBytes(rawData));
                 this.Thumbprint = certificate.Thumbprint;
                 this.Subject = certificate.Subject;
                 this.SerialNumber = certificate.SerialNumber;

@@ -59,8 +59,7 @@ namespace Dorvafen.ScriptExchange.DataContracts
 
         public void AddCertificateByThumbprint(String certificateversion, String thumbprint)
         {
-            X509Certificate2 certificate = GetCertificate(thumbprint);
-            AddCertificate(certificateversion, certificate);
+            AddCertificate(certificateversion, GetCertificate(thumbprint));
         }
 
         /// <summary>

@@ -46,8 +46,7 @@ namespace Dorvafen.ScriptExchange.DataContracts
             // If the setting is missing, Contains throws NullReferenceException. The match is a
             // substring test, so a priority name that sits inside a longer name in the list also
             // counts as fast-track.
-            var fastTrackSchemes = ConfigurationManager.AppSettings["Routing.FastTrackPriorities"];
-            if (fastTrackSchemes.Contains(this.Priority.ToString()))
+            if (ConfigurationManager.AppSettings["Routing.FastTrackPriorities"].Contains(this.Priority.ToString()))
             {
                 this.Route = MessageRoute.FastTrack;
             }

@@ -123,8 +123,7 @@ namespace Dorvafen.ScriptExchange.DataContracts.Security
 
         public static Boolean IsDorvafenCrendentialAvailable(String entitynumber)
         {
-            DorvafenCredential erxcredential = FindDorvafenCredentialByEntityNumber(entitynumber);
-            return erxcredential != null;
+            return FindDorvafenCredentialByEntityNumber(entitynumber) != null;
         }
 
         /// <summary>
@@ -133,8 +132,7 @@ namespace Dorvafen.ScriptExchange.DataContracts.Security
         /// </summary>
         public static DorvafenCredential FindDorvafenCredentialByEntityNumber(String entitynumber)
         {
-            DorvafenCredential erxcredential = CredentialList.Find(item => item.EntityNumber.ToLower() == entitynumber.ToLower());
-            return erxcredential;
+            return CredentialList.Find(item => item.EntityNumber.ToLower() == entitynumber.ToLower());
         }
 
         /// <summary>
@@ -142,8 +140,7 @@ namespace Dorvafen.ScriptExchange.DataContracts.Security
         /// </summary>
         public static DorvafenCredential FindDorvafenCredentialByThumbPrint(String thumbprint)
         {
-            DorvafenCredential erxcredential = CredentialList.Find(item => item.CertificateThumbprint.ToLower() == thumbprint.ToLower());
-            return erxcredential;
+            return CredentialList.Find(item => item.CertificateThumbprint.ToLower() == thumbprint.ToLower());
         }
 
         /// <summary>
@@ -151,9 +148,8 @@ namespace Dorvafen.ScriptExchange.DataContracts.Security
         /// </summary>
         public static MessageType FindMessageType(string messagetypecode)
         {
-            MessageType messagetype = MessageTypeList.Find
+            return MessageTypeList.Find
                 (item => item.TypeCode == messagetypecode);
-            return messagetype;
         }
 
         /// <summary>
@@ -162,10 +158,9 @@ namespace Dorvafen.ScriptExchange.DataContracts.Security
         /// </summary>
         public static MessageType FindMessageType(string messagetypecode, ServiceProviderType providertype)
         {
-            MessageType messagetype = MessageTypeList.Find
+            return MessageTypeList.Find
                 (item => (item.TypeCode == messagetypecode) &&
                          (item.ServiceProviderTypes.Exists(item1 => item1 == providertype)));
-            return messagetype;
 
 
         }
